@@ -29,6 +29,7 @@ internal sealed class _SmallBasicProgram
         Microsoft.SmallBasic.Library.TextWindow.WriteLine("Lets play a game... Flip the coin!");
         Microsoft.SmallBasic.Library.TextWindow.WriteLine("First type in 'Heads' or 'Tails'");
         Microsoft.SmallBasic.Library.TextWindow.WriteLine("Then when you are ready press the 'Flip The Coin' button!");
+        Microsoft.SmallBasic.Library.TextWindow.Read();
         Microsoft.SmallBasic.Library.TextWindow.WriteLine(side);
         // This keeps the text window open until a key is pressed, so the output can be read before
         // the program ends.
