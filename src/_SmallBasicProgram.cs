@@ -1,8 +1,8 @@
 internal sealed class _SmallBasicProgram
 {
-    private static Microsoft.SmallBasic.Library.Primitive buttonheads;
-    private static Microsoft.SmallBasic.Library.Primitive button1;
     private static Microsoft.SmallBasic.Library.Primitive buttontails;
+    private static Microsoft.SmallBasic.Library.Primitive button1;
+    private static Microsoft.SmallBasic.Library.Primitive buttonheads;
     private static Microsoft.SmallBasic.Library.Primitive lastbutton;
     private static Microsoft.SmallBasic.Library.Primitive name;
     private static Microsoft.SmallBasic.Library.Primitive age;
@@ -11,9 +11,9 @@ internal sealed class _SmallBasicProgram
     internal static void _Main()
     {
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
-        buttonheads = Microsoft.SmallBasic.Library.Controls.AddButton("Pick Tails", 150, 50);
+        buttontails = Microsoft.SmallBasic.Library.Controls.AddButton("Pick Tails", 150, 50);
         button1 = Microsoft.SmallBasic.Library.Controls.AddButton("Flip The Coin", 50, 50);
-        buttontails = Microsoft.SmallBasic.Library.Controls.AddButton("Pick Heads", 250, 50);
+        buttonheads = Microsoft.SmallBasic.Library.Controls.AddButton("Pick Heads", 250, 50);
         // The handler is attached before the blocking reads, so button clicks can set side while
         // the console is still waiting for input.
         Microsoft.SmallBasic.Library.Controls.ButtonClicked += buttclicked;
